@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class backarrow : MonoBehaviour {
+	
+	/// <summary>
+	/// Loads the scene one index before the current one; on scene 0 that index would be -1.
+	/// </summary>
+	void OnClick()
+	{
+		var next_level = Application.loadedLevel;
+		next_level --;
+		Application.LoadLevel(next_level);
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class playbutton_script : MonoBehaviour {
+	
+	/// <summary>
+	/// Loads the next scene by build index, so scene order in the build settings sets the flow.
+	/// </summary>
+	void OnClick()
+	{
+		var next_level = Application.loadedLevel;
+		next_level ++;
+		Application.LoadLevel(next_level);
+	}
+}
