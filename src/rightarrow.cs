@@ -11,8 +11,7 @@ public class rightarrow : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The first click swaps to the black cat and records it; later clicks leave the black cat
-	/// shown but set brown_cat back to true.
+	/// Each click swaps between the brown and the black cat and records the one shown.
 	/// </summary>
 	void OnClick()
 	{
@@ -25,6 +24,8 @@ public class rightarrow : MonoBehaviour {
 		}
 		else
 		{
+			blackcat.SetActive(false);
+			browncat.SetActive(true);
 			sc.brown_cat = true;;
 		}
 	}
