@@ -53,9 +53,10 @@ public class shampoo : MonoBehaviour {
 			sc.stop3();
 			Debug.Log("exit");
 			drop.SetActive(false);
-			 // Clearing this before the timer ends cancels the shampoo step, so the hand must stay
+			 // Leaving before the timer ends cancels the shampoo step, so the hand must stay
 			 // in contact for the full three seconds.
 			 check_exit = false;
+			 StopAllCoroutines();
 		}
 	}
 	

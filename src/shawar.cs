@@ -61,6 +61,7 @@ public class shawar : MonoBehaviour {
 			// Leaving early cancels the pending rinse; only three seconds of unbroken contact
 			// clears the shampoo and shows the next arrow.
 			check_exit = false;
+			StopAllCoroutines();
 		}
 	}
 	
