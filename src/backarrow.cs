@@ -7,8 +7,6 @@ public class backarrow : MonoBehaviour {
 	/// </summary>
 	void OnClick()
 	{
-		var next_level = Application.loadedLevel;
-		next_level --;
-		Application.LoadLevel(next_level);
+		Application.LoadLevel(Application.loadedLevel - 1);
 	}
 }
