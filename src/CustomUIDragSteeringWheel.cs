@@ -140,15 +140,13 @@ public class CustomUIDragSteeringWheel : UIDragObject
 			if(!shawar_check)
 			{
 				// Lerp clamps t to 1, so this is always 40 degrees of tilt while pressed.
-				var temax = Mathf.Lerp(0,40,40);
-				transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, temax);
+				transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, Mathf.Lerp(0,40,40));
 
 			}
 		}
 		else
 		{
-			var temax = Mathf.Lerp(0, 0,0);
-			transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, temax);
+			transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, Mathf.Lerp(0, 0,0));
 		}
 	}
 }
