@@ -119,9 +119,9 @@ public class CustomUIDragSteeringWheel : UIDragObject
 
 	void FixedUpdate () {
 		
-		// Outputs are half the totals, so each stays within -1..1; X is negated.
-		x = -acumX/2;
-		y = acumY/2;
+		// Outputs are the totals over their limit, so each stays within -1..1; X is negated.
+		x = -acumX/maxX;
+		y = acumY/maxY;
 		check = mPressed ;
 		// On release the target eases back to its start and the totals decay toward zero, so a new
 		// drag has the full range again.
