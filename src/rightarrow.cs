@@ -26,7 +26,7 @@ public class rightarrow : MonoBehaviour {
 		{
 			blackcat.SetActive(false);
 			browncat.SetActive(true);
-			sc.brown_cat = true;;
+			sc.brown_cat = true;
 		}
 	}
 }
